@@ -7,7 +7,7 @@ internal sealed class _SmallBasicProgram
 
 	private static Primitive exe;
 
-	internal static void _Main()
+	internal static void Main()
 	{
 		SmallBasicApplication.BeginProgram();
 		GraphicsWindow.DrawImage(ImageList.LoadImage(Program.Directory + "\\Symbol.png"), 100.0, 0.0);
@@ -30,7 +30,7 @@ internal sealed class _SmallBasicProgram
 		if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(buttons, 1.0) == Controls.LastClickedButton))
 		{
 			exe = Program.Directory + "\\GUI v2.1.5.exe";
-			Proceess.Process.Start(exe);
+			System.Diagnostics.Process.Start(exe);
 		}
 		else
 		{
